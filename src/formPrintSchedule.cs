@@ -51,7 +51,6 @@ namespace RelayService
                     y += Font.GetHeight(e.Graphics) * 1.5f;
                 }
             }
-            e.HasMorePages = false;
         }
     }
 }

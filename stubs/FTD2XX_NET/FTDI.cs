@@ -9,7 +9,7 @@ namespace FTD2XX_NET
 {
     public class FTDI
     {
-        public enum FT_STATUS { FT_OK, FT_DEVICE_NOT_FOUND, FT_DEVICE_NOT_OPENED, FT_INSUFFICIENT_RESOURCES }
+        public enum FT_STATUS { FT_OK, FT_DEVICE_NOT_FOUND, FT_DEVICE_NOT_OPENED }
 
         public class FT_DEVICE_INFO_NODE
         {
@@ -40,11 +40,8 @@ namespace FTD2XX_NET
         public FT_STATUS GetDeviceList(FT_DEVICE_INFO_NODE[] devicelist)
         {
             FT_DEVICE_INFO_NODE board = AttachedBoard();
-            if (board == null)
-                return FT_STATUS.FT_OK;
-            if (devicelist.Length < 1)
-                return FT_STATUS.FT_INSUFFICIENT_RESOURCES;
-            devicelist[0] = board;
+            if (board != null && devicelist.Length > 0)
+                devicelist[0] = board;
             return FT_STATUS.FT_OK;
         }
 
