@@ -160,8 +160,8 @@ namespace RelayService
             { }
 
             // After the last period, the next weekday's timetable is loaded with an offset of days
-            // from today. Friday jumps 3 days to Monday. On Saturday or Sunday no case matches and
-            // nothing new is loaded.
+            // from today. Friday jumps 3 days to Monday. On Saturday or Sunday, LoadConfig loads
+            // the coming Monday's timetable.
             if (current_event == pList.Count)
             {
                 // pList[0] carries the date of the day that just finished, which is why it is used
@@ -186,6 +186,10 @@ namespace RelayService
                     case DayOfWeek.Friday:
                         //Timing break of 3 days over the weekend
                         LoadConfig(DayOfWeek.Monday, 3);
+                        break;
+                    case DayOfWeek.Saturday:
+                    case DayOfWeek.Sunday:
+                        LoadConfig(DateTime.Now.DayOfWeek, 0);
                         break;
                 }
             }
@@ -361,6 +365,12 @@ namespace RelayService
                         else
                             MessageBox.Show("No valid periods file specified for " + day_to_load.ToString() + "s");
                         break;
+                    case DayOfWeek.Saturday:
+                    case DayOfWeek.Sunday:
+                        // No bells ring at the weekend: the coming Monday's timetable is loaded,
+                        // dated to that Monday.
+                        LoadConfig(DayOfWeek.Monday, offset + (day_to_load == DayOfWeek.Saturday ? 2 : 1));
+                        break;
                 }
             }
             catch (FileNotFoundException fe)
@@ -528,7 +538,6 @@ namespace RelayService
                 else
                 {
                     MessageBox.Show("No valid configuration exists for Monday", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    timerCheckEvent.Stop();
                 }
             }
         }
@@ -545,7 +554,6 @@ namespace RelayService
                 else
                 {
                     MessageBox.Show("No valid configuration exists for Tuesday", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    timerCheckEvent.Stop();
                 }
             }
         }
@@ -562,7 +570,6 @@ namespace RelayService
                 else
                 {
                     MessageBox.Show("No valid configuration exists for Wednesday", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    timerCheckEvent.Stop();
                 }
             }
         }
@@ -579,7 +586,6 @@ namespace RelayService
                 else
                 {
                     MessageBox.Show("No valid configuration exists for Thursday", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    timerCheckEvent.Stop();
                 }
             }
         }
@@ -596,7 +602,6 @@ namespace RelayService
                 else
                 {
                     MessageBox.Show("No valid configuration exists for Friday", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                    timerCheckEvent.Stop();
                 }
             }
         }

@@ -194,11 +194,15 @@ namespace RelayService.Tests
             Assert.Equal(DateTime.Today.AddDays(3), Periods(form)[0].trueDateTime);
             Assert.Equal(0, (int)Field(form, "current_event"));
 
+            // At the weekend the coming Monday's timetable is loaded, so Monday's bells still ring.
+            Call(form, "LoadConfig", DayOfWeek.Sunday, 0);
+            Assert.Equal(DateTime.Today.AddDays(1), Periods(form)[0].trueDateTime);
+
             // A weekday whose setting is not a .cfg keeps the timetable already loaded.
             dialogs.Clear();
             ClosingDialogs(() => Call(form, "LoadConfig", DayOfWeek.Tuesday, 0));
             Assert.Equal(new[] { "No valid periods file specified for Tuesdays" }, dialogs);
-            Assert.Equal(DateTime.Today.AddDays(3), Periods(form)[0].trueDateTime);
+            Assert.Equal(DateTime.Today.AddDays(1), Periods(form)[0].trueDateTime);
 
             dialogs.Clear();
             File.Delete(settingsPath);
@@ -236,11 +240,13 @@ namespace RelayService.Tests
             string cfg = Timetable("monday.cfg", "8 5 5 Relay 1", "12 30 10 Relay 1 & 2");
             Settings("WRONG", cfg, "none", cfg, cfg, cfg);
             formMain form = Start();
+            Call(form, "LoadConfig", DayOfWeek.Monday, 0);
             dialogs.Clear();
 
             Click(form, "tuesdayToolStripMenuItem");
             Assert.Equal(new[] { "No valid configuration exists for Tuesday" }, dialogs);
             Assert.Null(OpenForm<formPrintSchedule>());
+            Assert.True(((Timer)Field(form, "timerCheckEvent")).Enabled, "the bells' check timer keeps running");
 
             Click(form, "mondayToolStripMenuItem");
             formPrintSchedule schedule = OpenForm<formPrintSchedule>();
