@@ -108,7 +108,7 @@ namespace RelayService
         private void openConfigFileDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The chosen file is remembered so that "Current Schedule" prints this timetable
-            // instead of the day's configured one.
+            // instead of the day's configured one, until LoadConfig loads a configured timetable.
             temp_filename = ((OpenFileDialog)sender).FileName;
             // A custom file is dated to today with offset 0, replacing today's configured periods.
             LoadPeriods(((OpenFileDialog)sender).FileName, 0);
@@ -157,7 +157,11 @@ namespace RelayService
                 }
             }
             catch(Exception exc)
-            { }
+            {
+                // A period that fails to ring is counted off, so the next one is still checked.
+                LogMessage("Bell Ring Failed: " + exc.Message);
+                current_event++;
+            }
 
             // After the last period, the next weekday's timetable is loaded with an offset of days
             // from today. Friday jumps 3 days to Monday. On Saturday or Sunday, LoadConfig loads
@@ -272,6 +276,7 @@ namespace RelayService
         /// </summary>
         private void LoadConfig(DayOfWeek day_to_load, int offset)
         {
+            temp_filename = "";
             XmlTextReader textReader = new XmlTextReader(Application.StartupPath + @"\settings.xml");
             textReader.DtdProcessing = DtdProcessing.Ignore;
             try 
@@ -384,6 +389,7 @@ namespace RelayService
             }
             catch (ArgumentOutOfRangeException ae)
             {
+                MessageBox.Show("No valid periods found in the periods file for " + day_to_load.ToString() + "s");
             }
             finally
             {
