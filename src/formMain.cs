@@ -410,53 +410,59 @@ namespace RelayService
             XmlTextReader textReader = new XmlTextReader(filename);
             textReader.DtdProcessing = DtdProcessing.Ignore;
 
-            textReader.Read();
-            while (textReader.Read())
+            try
             {
-                XmlNodeType nType = textReader.NodeType;
-                // A new Period object starts at each Period element. Hour, Minute, Duration or
-                // Output before the first Period element would hit a null reference.
-                if (nType == XmlNodeType.Element && textReader.Name == "Period")
-                    p = new Period();
-                if (nType == XmlNodeType.Element && textReader.Name == "Hour")
+                textReader.Read();
+                while (textReader.Read())
                 {
-                    textReader.Read();
-                    p.Hour = Convert.ToInt32(textReader.Value);
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Minute")
-                {
-                    textReader.Read();
-                    p.Minute = Convert.ToInt32(textReader.Value);
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Duration")
-                {
-                    textReader.Read();
-                    p.Duration = Convert.ToInt32(textReader.Value);
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Output")
-                {
-                    textReader.Read();
-                    if (textReader.Value == "Relay 1")
-                        p.RingOutput = rOutput.Relay1;
-                    else if (textReader.Value == "Relay 2")
-                        p.RingOutput = rOutput.Relay2;
-                    else if (textReader.Value == "Relay 1 & 2")
-                        p.RingOutput = rOutput.Relay12;
+                    XmlNodeType nType = textReader.NodeType;
+                    // A new Period object starts at each Period element. Hour, Minute, Duration or
+                    // Output before the first Period element would hit a null reference.
+                    if (nType == XmlNodeType.Element && textReader.Name == "Period")
+                        p = new Period();
+                    if (nType == XmlNodeType.Element && textReader.Name == "Hour")
+                    {
+                        textReader.Read();
+                        p.Hour = Convert.ToInt32(textReader.Value);
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Minute")
+                    {
+                        textReader.Read();
+                        p.Minute = Convert.ToInt32(textReader.Value);
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Duration")
+                    {
+                        textReader.Read();
+                        p.Duration = Convert.ToInt32(textReader.Value);
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Output")
+                    {
+                        textReader.Read();
+                        if (textReader.Value == "Relay 1")
+                            p.RingOutput = rOutput.Relay1;
+                        else if (textReader.Value == "Relay 2")
+                            p.RingOutput = rOutput.Relay2;
+                        else if (textReader.Value == "Relay 1 & 2")
+                            p.RingOutput = rOutput.Relay12;
 
-                    DateTime day = DateTime.Today;
-                    DateTime temp_day = day.AddDays(offset);
-                    // The period's clock time is placed on today plus the offset. With offset 3 on
-                    // a Friday, 08:30 becomes Monday 08:30.
-                    p.trueDateTime = new DateTime(temp_day.Year, temp_day.Month, temp_day.Day, p.Hour, p.Minute, 0);
+                        DateTime day = DateTime.Today;
+                        DateTime temp_day = day.AddDays(offset);
+                        // The period's clock time is placed on today plus the offset. With offset 3 on
+                        // a Friday, 08:30 becomes Monday 08:30.
+                        p.trueDateTime = new DateTime(temp_day.Year, temp_day.Month, temp_day.Day, p.Hour, p.Minute, 0);
 
 
-                    // A period is only added when its Output element is read. Output must
-                    // therefore come after Hour and Minute inside each Period, or the date is
-                    // built from stale values.
-                    pList.Add(p);
+                        // A period is only added when its Output element is read. Output must
+                        // therefore come after Hour and Minute inside each Period, or the date is
+                        // built from stale values.
+                        pList.Add(p);
+                    }
                 }
             }
-            textReader.Close();
+            finally
+            {
+                textReader.Close();
+            }
 
             // pList[0] assumes the file held at least one period. An empty file throws here.
             LogMessage("Configuration Loaded: " + pList[0].trueDateTime.DayOfWeek.ToString());
@@ -630,45 +636,51 @@ namespace RelayService
             XmlTextReader textReader = new XmlTextReader(filename);
             textReader.DtdProcessing = DtdProcessing.Ignore;
 
-            textReader.Read();
-            while (textReader.Read())
+            try
             {
-                XmlNodeType nType = textReader.NodeType;
+                textReader.Read();
+                while (textReader.Read())
+                {
+                    XmlNodeType nType = textReader.NodeType;
 
-                if (nType == XmlNodeType.Element && textReader.Name == "Period")
-                {
-                    Tmp_Instance += 1;
-                    row = reportTable.NewRow();
-                    row["PeriodNo"] = Tmp_Instance;
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Hour")
-                {
-                    textReader.Read();
-                    Tmp_Hour = Convert.ToInt32(textReader.Value);
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Minute")
-                {
-                    textReader.Read();
-                    Tmp_Minute = Convert.ToInt32(textReader.Value);
-                    // Hour and minute are joined as "HH:mm:00" and reformatted in the local short
-                    // time format, so 8 and 5 give "08:05:00".
-                    row["PeriodTime"] = DateTime.Parse(Tmp_Hour.ToString("00") + ":" + Tmp_Minute.ToString("00") + ":00").ToShortTimeString();
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Duration")
-                {
-                    textReader.Read();
-                    row["PeriodRingDuration"] = Convert.ToInt32(textReader.Value);
-                }
-                if (nType == XmlNodeType.Element && textReader.Name == "Output")
-                {
-                    textReader.Read();
-                    row["PeriodRingOutput"] = textReader.Value;
-                    // The row is committed on Output, so as in LoadPeriods, Output must close each
-                    // Period's fields.
-                    reportTable.Rows.Add(row);
+                    if (nType == XmlNodeType.Element && textReader.Name == "Period")
+                    {
+                        Tmp_Instance += 1;
+                        row = reportTable.NewRow();
+                        row["PeriodNo"] = Tmp_Instance;
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Hour")
+                    {
+                        textReader.Read();
+                        Tmp_Hour = Convert.ToInt32(textReader.Value);
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Minute")
+                    {
+                        textReader.Read();
+                        Tmp_Minute = Convert.ToInt32(textReader.Value);
+                        // Hour and minute are joined as "HH:mm:00" and reformatted in the local short
+                        // time format, so 8 and 5 give "08:05:00".
+                        row["PeriodTime"] = DateTime.Parse(Tmp_Hour.ToString("00") + ":" + Tmp_Minute.ToString("00") + ":00").ToShortTimeString();
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Duration")
+                    {
+                        textReader.Read();
+                        row["PeriodRingDuration"] = Convert.ToInt32(textReader.Value);
+                    }
+                    if (nType == XmlNodeType.Element && textReader.Name == "Output")
+                    {
+                        textReader.Read();
+                        row["PeriodRingOutput"] = textReader.Value;
+                        // The row is committed on Output, so as in LoadPeriods, Output must close each
+                        // Period's fields.
+                        reportTable.Rows.Add(row);
+                    }
                 }
             }
-            textReader.Close();
+            finally
+            {
+                textReader.Close();
+            }
             return reportTable;
         }
 
