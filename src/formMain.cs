@@ -336,6 +336,13 @@ namespace RelayService
                         relayConfig.FridayConfig = textReader.Value;
                     }
                 }
+                // No bells ring at the weekend: the coming Monday's timetable is loaded, dated to
+                // that Monday.
+                if (day_to_load == DayOfWeek.Saturday || day_to_load == DayOfWeek.Sunday)
+                {
+                    offset += day_to_load == DayOfWeek.Saturday ? 2 : 1;
+                    day_to_load = DayOfWeek.Monday;
+                }
                 switch (day_to_load)
                 {
                     case DayOfWeek.Monday:
@@ -369,12 +376,6 @@ namespace RelayService
                             LoadPeriods(relayConfig.FridayConfig, offset);
                         else
                             MessageBox.Show("No valid periods file specified for " + day_to_load.ToString() + "s");
-                        break;
-                    case DayOfWeek.Saturday:
-                    case DayOfWeek.Sunday:
-                        // No bells ring at the weekend: the coming Monday's timetable is loaded,
-                        // dated to that Monday.
-                        LoadConfig(DayOfWeek.Monday, offset + (day_to_load == DayOfWeek.Saturday ? 2 : 1));
                         break;
                 }
             }
