@@ -1,5 +1,3 @@
-using FTD2XX_NET;
-
 namespace RelayService
 {
     /// <summary>

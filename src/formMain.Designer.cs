@@ -1,15 +1,7 @@
 using System;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
-using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using System.Threading;
-using System.IO;
-using System.Security.Cryptography;
-using System.Data.SqlClient;
-
-using FTD2XX_NET;
 
 namespace RelayService
 {

@@ -1,13 +1,10 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Security.Cryptography;
 using System.Xml;
-
-using FTD2XX_NET;
 
 namespace RelayService
 {
