@@ -108,7 +108,7 @@ namespace RelayService
             // instead of the day's configured one, until LoadConfig loads a configured timetable.
             temp_filename = ((OpenFileDialog)sender).FileName;
             // A custom file is dated to today with offset 0, replacing today's configured periods.
-            LoadPeriods(((OpenFileDialog)sender).FileName, 0);
+            LoadPeriods(temp_filename, 0);
             LogMessage("Default Configuration Overwritten");
         }
 
@@ -223,7 +223,7 @@ namespace RelayService
                 {
                     LogMessage("Device Found: USB Relay Driver");
                     LogMessage("Serial Number: " + devices_info[i].SerialNumber);
-                    txtStatus.Lines = statusMessages.ToArray(); ;
+                    txtStatus.Lines = statusMessages.ToArray();
                     rConfig.SerialNumber = devices_info[i].SerialNumber;
                     return devices_info[i];
                 }
@@ -376,7 +376,7 @@ namespace RelayService
                         break;
                 }
             }
-            catch (FileNotFoundException fe)
+            catch (FileNotFoundException)
             {
                 MessageBox.Show("No Configuration File Found!" + "\n\n"
                                 +"Please use the settings dialog from the file menu" + "\n"
@@ -385,7 +385,7 @@ namespace RelayService
                                 MessageBoxButtons.OK, 
                                 MessageBoxIcon.Information);
             }
-            catch (ArgumentOutOfRangeException ae)
+            catch (ArgumentOutOfRangeException)
             {
                 MessageBox.Show("No valid periods found in the periods file for " + day_to_load.ToString() + "s");
             }
@@ -443,8 +443,7 @@ namespace RelayService
                         else if (textReader.Value == "Relay 1 & 2")
                             p.RingOutput = rOutput.Relay12;
 
-                        DateTime day = DateTime.Today;
-                        DateTime temp_day = day.AddDays(offset);
+                        DateTime temp_day = DateTime.Today.AddDays(offset);
                         // The period's clock time is placed on today plus the offset. With offset 3 on
                         // a Friday, 08:30 becomes Monday 08:30.
                         p.trueDateTime = new DateTime(temp_day.Year, temp_day.Month, temp_day.Day, p.Hour, p.Minute, 0);
