@@ -26,7 +26,7 @@ namespace RelayService
 
         private bool validActivationKey;
 
-        private string temp_filename = "";
+        private string custom_filename = "";
 
         public formMain()
         {
@@ -106,9 +106,9 @@ namespace RelayService
         {
             // The chosen file is remembered so that "Current Schedule" prints this timetable
             // instead of the day's configured one, until LoadConfig loads a configured timetable.
-            temp_filename = ((OpenFileDialog)sender).FileName;
+            custom_filename = ((OpenFileDialog)sender).FileName;
             // A custom file is dated to today with offset 0, replacing today's configured periods.
-            LoadPeriods(temp_filename, 0);
+            LoadPeriods(custom_filename, 0);
             LogMessage("Default Configuration Overwritten");
         }
 
@@ -273,7 +273,7 @@ namespace RelayService
         /// </summary>
         private void LoadConfig(DayOfWeek day_to_load, int offset)
         {
-            temp_filename = "";
+            custom_filename = "";
             XmlTextReader textReader = new XmlTextReader(Application.StartupPath + @"\settings.xml");
             textReader.DtdProcessing = DtdProcessing.Ignore;
             try 
@@ -443,10 +443,10 @@ namespace RelayService
                         else if (textReader.Value == "Relay 1 & 2")
                             p.RingOutput = rOutput.Relay12;
 
-                        DateTime temp_day = DateTime.Today.AddDays(offset);
+                        DateTime period_day = DateTime.Today.AddDays(offset);
                         // The period's clock time is placed on today plus the offset. With offset 3 on
                         // a Friday, 08:30 becomes Monday 08:30.
-                        p.trueDateTime = new DateTime(temp_day.Year, temp_day.Month, temp_day.Day, p.Hour, p.Minute, 0);
+                        p.trueDateTime = new DateTime(period_day.Year, period_day.Month, period_day.Day, p.Hour, p.Minute, 0);
 
 
                         // A period is only added when its Output element is read. Output must
@@ -505,8 +505,8 @@ namespace RelayService
 
                 // A loaded custom file takes priority. Otherwise today's configured file is
                 // printed, and on weekends the table stays null.
-                if(temp_filename.EndsWith(".cfg"))
-                    table = DataTableBuilder(temp_filename);
+                if(custom_filename.EndsWith(".cfg"))
+                    table = DataTableBuilder(custom_filename);
                 else
                 {
                     switch (DateTime.Now.DayOfWeek)
@@ -626,9 +626,9 @@ namespace RelayService
 
             DataRow row = null;
 
-            Int32 Tmp_Instance = 0;
-            Int32 Tmp_Hour = 0;
-            Int32 Tmp_Minute = 0;
+            Int32 period_no = 0;
+            Int32 hour = 0;
+            Int32 minute = 0;
 
             XmlTextReader textReader = new XmlTextReader(filename);
             textReader.DtdProcessing = DtdProcessing.Ignore;
@@ -642,22 +642,22 @@ namespace RelayService
 
                     if (nType == XmlNodeType.Element && textReader.Name == "Period")
                     {
-                        Tmp_Instance += 1;
+                        period_no += 1;
                         row = reportTable.NewRow();
-                        row["PeriodNo"] = Tmp_Instance;
+                        row["PeriodNo"] = period_no;
                     }
                     if (nType == XmlNodeType.Element && textReader.Name == "Hour")
                     {
                         textReader.Read();
-                        Tmp_Hour = Convert.ToInt32(textReader.Value);
+                        hour = Convert.ToInt32(textReader.Value);
                     }
                     if (nType == XmlNodeType.Element && textReader.Name == "Minute")
                     {
                         textReader.Read();
-                        Tmp_Minute = Convert.ToInt32(textReader.Value);
+                        minute = Convert.ToInt32(textReader.Value);
                         // Hour and minute are joined as "HH:mm:00" and reformatted in the local short
                         // time format, so 8 and 5 give "08:05:00".
-                        row["PeriodTime"] = DateTime.Parse(Tmp_Hour.ToString("00") + ":" + Tmp_Minute.ToString("00") + ":00").ToShortTimeString();
+                        row["PeriodTime"] = DateTime.Parse(hour.ToString("00") + ":" + minute.ToString("00") + ":00").ToShortTimeString();
                     }
                     if (nType == XmlNodeType.Element && textReader.Name == "Duration")
                     {
