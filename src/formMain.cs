@@ -105,7 +105,7 @@ namespace RelayService
         private void openConfigFileDialog_FileOk(object sender, System.ComponentModel.CancelEventArgs e)
         {
             // The chosen file is remembered so that "Current Schedule" prints this timetable
-            // instead of the day's configured one, until LoadConfig loads a configured timetable.
+            // instead of the day's configured one, until LoadConfig runs again.
             custom_filename = ((OpenFileDialog)sender).FileName;
             // A custom file is dated to today with offset 0, replacing today's configured periods.
             LoadPeriods(custom_filename, 0);
